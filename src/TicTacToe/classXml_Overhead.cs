@@ -71,9 +71,9 @@ namespace TicTacToe
 
             // intWinDrawCounts[3]
             XmlElement nodeWinDrawCounts = xmlDoc.CreateElement(conExmlField_WinDrawCounts);
-            nodeWinDrawCounts.SetAttribute(conExmlAttribute_WinDrawCounts_Draw, classOverhead_Data.instance.intWinDrawCounts[(int)classEnumeratedTypes.enuTraceEndGames_Summary.Draw].ToString());
-            nodeWinDrawCounts.SetAttribute(conExmlAttribute_WinExWinCounts_ExWin, classOverhead_Data.instance.intWinDrawCounts[(int)classEnumeratedTypes.enuTraceEndGames_Summary.ExWin].ToString());
-            nodeWinDrawCounts.SetAttribute(conExmlAttribute_WinOhWinCounts_OhWin, classOverhead_Data.instance.intWinDrawCounts[(int)classEnumeratedTypes.enuTraceEndGames_Summary.OhWin].ToString());
+            nodeWinDrawCounts.SetAttribute(conExmlAttribute_WinDrawCounts_Draw, classOverhead_Data.instance.intWinDrawCounts[(int)classEnumeratedTypes.enuEndGame.Draw].ToString());
+            nodeWinDrawCounts.SetAttribute(conExmlAttribute_WinExWinCounts_ExWin, classOverhead_Data.instance.intWinDrawCounts[(int)classEnumeratedTypes.enuEndGame.ExWin].ToString());
+            nodeWinDrawCounts.SetAttribute(conExmlAttribute_WinOhWinCounts_OhWin, classOverhead_Data.instance.intWinDrawCounts[(int)classEnumeratedTypes.enuEndGame.OhWin].ToString());
             root.AppendChild(nodeWinDrawCounts);
 
             // Save
@@ -113,9 +113,9 @@ namespace TicTacToe
 
                 XmlNode NodeWinDrawCounts = NodeFileIndex.NextSibling;
 
-                OverheadData.intWinDrawCounts[(int)classEnumeratedTypes.enuTraceEndGames_Summary.Draw] = Convert.ToInt16(NodeWinDrawCounts.Attributes[0].Value);
-                OverheadData.intWinDrawCounts[(int)classEnumeratedTypes.enuTraceEndGames_Summary.ExWin] = Convert.ToInt16(NodeWinDrawCounts.Attributes[1].Value);
-                OverheadData.intWinDrawCounts[(int)classEnumeratedTypes.enuTraceEndGames_Summary.OhWin] = Convert.ToInt16(NodeWinDrawCounts.Attributes[2].Value);
+                OverheadData.intWinDrawCounts[(int)classEnumeratedTypes.enuEndGame.Draw] = Convert.ToInt16(NodeWinDrawCounts.Attributes[0].Value);
+                OverheadData.intWinDrawCounts[(int)classEnumeratedTypes.enuEndGame.ExWin] = Convert.ToInt16(NodeWinDrawCounts.Attributes[1].Value);
+                OverheadData.intWinDrawCounts[(int)classEnumeratedTypes.enuEndGame.OhWin] = Convert.ToInt16(NodeWinDrawCounts.Attributes[2].Value);
 
                 OverheadData.intNumRecs_BinTree_Complete = classBinTree.instance.BinRec_NumRecords_Get();
 

@@ -38,6 +38,7 @@ namespace TicTacToe {
         public formTicTacToe() {
             instance = this;
             InitializeComponent();
+            new classDebug();
             new classOverhead_Data();
             new classBinTree();
             new form_InterfaceRebuild();
