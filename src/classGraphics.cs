@@ -195,7 +195,7 @@ public class classGraphics
 
 			BinaryReader br = new BinaryReader(fs);
 
-			strFilename = br.ReadBoolean() ? br.ReadString() : null;
+			strImageName = br.ReadBoolean() ? br.ReadString() : null;
 			int intStoredImageCount = br.ReadInt32();
 			//every stored image takes at least its 4 byte length prefix
 			long lngRemainingBytes = br.BaseStream.Length - br.BaseStream.Position;
