@@ -85,7 +85,7 @@ namespace TicTacToe
             // setnullmRecordsVariables.
             classQ.classRootRec r = new classRootRec();   //transient
 
-            strQ_DirAndFilename = System.IO.Directory.GetCurrentDirectory() + strQ_Filename;
+            strQ_DirAndFilename = System.IO.Directory.GetCurrentDirectory() + System.IO.Path.DirectorySeparatorChar + strQ_Filename;
 
             //For binary files seek to position in bytes, not records...
             setnullmRecordsVariables();
@@ -245,7 +245,7 @@ namespace TicTacToe
         //Hack to get it to work on written file!!
         private long QRec_Size_Get()
         {
-            string strTempFilename = System.IO.Directory.GetCurrentDirectory() + "tempfilename.flx";
+            string strTempFilename = System.IO.Directory.GetCurrentDirectory() + System.IO.Path.DirectorySeparatorChar + "tempfilename.flx";
 
             if (System.IO.File.Exists(strTempFilename))
                 System.IO.File.Delete(strTempFilename);
@@ -343,7 +343,7 @@ namespace TicTacToe
         /// </summary>
         private long QRoot_Size_Get()
         {
-            string strTempFilename = System.IO.Directory.GetCurrentDirectory() + "tempfilename.flx";
+            string strTempFilename = System.IO.Directory.GetCurrentDirectory() + System.IO.Path.DirectorySeparatorChar + "tempfilename.flx";
 
             if (System.IO.File.Exists(strTempFilename))
                 System.IO.File.Delete(strTempFilename);
