@@ -1,0 +1,55 @@
+using System.IO;
+using TicTacToe;
+using Xunit;
+
+namespace TicTacToe.Tests {
+    public class testRebuild {
+        static void AssertTable() {
+            Assert.Equal(classEnumeratedTypes.enuBuildData_Stage.Complete, classOverhead_Data.instance.BuildData_Stage);
+            Assert.Equal(10, classBinTree.instance.BinRec_NumRecords_Get());
+            Assert.Equal(new[] { 1, 2, 1 }, classOverhead_Data.instance.intWinDrawCounts);
+            Assert.Equal("Draw :1", classRebuildData.lblWinDrawCount[0].Text);
+            Assert.Equal("ExWin :2", classRebuildData.lblWinDrawCount[1].Text);
+            Assert.Equal("OhWin :1", classRebuildData.lblWinDrawCount[2].Text);
+            var cStart = classBinTree.instance.BinRec_Load(0).Record;
+            int ex = (int)classEnumeratedTypes.enuPlayer.Ex;
+            Assert.Equal(10, cStart.Moves[ex, 2, 2]);
+            Assert.Equal(0, cStart.Moves[ex, 1, 2]);
+            Assert.Equal(-10, cStart.Moves[ex, 0, 2]);
+            Assert.All(testBoard.lstMessages, s => Assert.Equal("Error in TraceEndGames()-> cannot find ancestor record in Bin-tree", s));
+        }
+
+        [Fact]
+        public void Build_FindsEveryBoardAndScoresTheMoves() {
+            testBoard.NewFolder();
+            var frm = testBoard.Built();
+            AssertTable();
+            Assert.True(frm.Visible);
+            Assert.False(form_InterfaceRebuild.instance.Visible);
+        }
+
+        [Fact]
+        public void Build_ClosedHalfway_ResumesToTheSameTable() {
+            string strDir = testBoard.NewFolder();
+            var frm = testBoard.Start();
+            testBoard.Pump(() => classRebuildData.instance != null);
+            classRebuildData.btnPause.PerformClick();
+            testBoard.Pump(() => classOverhead_Data.instance.intWinDrawCounts[(int)classEnumeratedTypes.enuEndGame.ExWin] > 0);
+            classRebuildData.btnPause.PerformClick();//pause, then close the window
+            testBoard.Pump(() => !classRebuildData.instance.tmr.Enabled);
+            form_InterfaceRebuild.instance.Close();
+            testBoard.Pump(() => frm.IsDisposed);
+            classRebuildData.instance.tmr.Stop();//the program has ended
+            Assert.NotEqual(classEnumeratedTypes.enuBuildData_Stage.Complete,
+                new classXml_Overhead().Overhead_Data_Load().BuildData_Stage);
+
+            form_InterfaceRebuild.instance.Dispose();
+            frm = testBoard.Start();//the next start
+            Assert.True(frm.bolRebuildingData);
+            testBoard.Pump(() => classRebuildData.instance != null);
+            classRebuildData.btnPause.PerformClick();
+            testBoard.Pump(() => !frm.bolRebuildingData);
+            AssertTable();
+        }
+    }
+}
