@@ -47,7 +47,7 @@ namespace TicTacToe {
 
         private void form_InterfaceRebuild_KeyDown(object sender, KeyEventArgs e) {
             if (e.KeyCode == Keys.Add || e.KeyCode == Keys.Oemplus)
-                classRebuildData.intStep++;
+                classRebuildData.intStep = Math.Max(classRebuildData.intStep, 0) + 1;
             if ((e.KeyCode == Keys.Subtract || e.KeyCode == Keys.OemMinus) && classRebuildData.intStep > 1)
                 classRebuildData.intStep--;
             btnStep.Text = classRebuildData.intStep.ToString();
