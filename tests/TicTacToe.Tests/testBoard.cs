@@ -75,13 +75,7 @@ namespace TicTacToe.Tests {
         }
 
         public static void Raise(object obj, string strMethod, EventArgs e) {
-            Type t = obj.GetType();
-            MethodInfo mi = null;
-            while (mi == null) {
-                mi = t.GetMethod(strMethod, BindingFlags.NonPublic | BindingFlags.Instance);
-                t = t.BaseType;
-            }
-            mi.Invoke(obj, new object[] { e });
+            obj.GetType().GetMethod(strMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, new object[] { e });
         }
 
         public static T Get<T>(object obj, string strField) {
