@@ -50,7 +50,7 @@ namespace TicTacToe {
                 classRebuildData.intStep = Math.Max(classRebuildData.intStep, 0) + 1;
             if ((e.KeyCode == Keys.Subtract || e.KeyCode == Keys.OemMinus) && classRebuildData.intStep > 1)
                 classRebuildData.intStep--;
-            btnStep.Text = classRebuildData.intStep.ToString();
+            btnStep.Text = classRebuildData.intStep < 0 ? "Step" : classRebuildData.intStep.ToString();
         }
 
         //Closing while the build runs: the next tick saves the overhead and ends the program

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Windows.Forms;
 using TicTacToe;
 using Xunit;
 
@@ -26,6 +27,21 @@ namespace TicTacToe.Tests {
             AssertTable();
             Assert.True(frm.Visible);
             Assert.False(form_InterfaceRebuild.instance.Visible);
+        }
+
+        [Fact]
+        public void StepKeys_AfterAPausedStep_ShowNoNegativeCount() {
+            testBoard.NewFolder();
+            var frm = testBoard.Start();
+            testBoard.Pump(() => classRebuildData.instance != null);
+            classRebuildData.btnStep.PerformClick();
+            testBoard.Pump(() => !classRebuildData.instance.tmr.Enabled);//waits paused after the step
+            testBoard.Raise(form_InterfaceRebuild.instance, "OnKeyDown", new KeyEventArgs(Keys.OemMinus));
+            Assert.Equal("Step", classRebuildData.btnStep.Text);
+            testBoard.Raise(form_InterfaceRebuild.instance, "OnKeyDown", new KeyEventArgs(Keys.Oemplus));
+            Assert.Equal("1", classRebuildData.btnStep.Text);
+            form_InterfaceRebuild.instance.Dispose();
+            frm.Dispose();
         }
 
         [Fact]
