@@ -250,6 +250,8 @@ namespace TicTacToe
             while (true)
             {
                 bRec = (BinRec_Load(index));
+                if (bRec == null)//no data file yet
+                    return null;
                 if (intID > bRec.Record.ID)
                 {
                     if (bRec.right > 0)
@@ -335,9 +337,12 @@ namespace TicTacToe
                     }
                     else
                     {
-                        // binRec.ID found - change data
+                        // binRec.ID found - change data, keeping its place and links in the tree
+                        cBinRec_New.index = index;
+                        cBinRec_New.left = cBinRec_Location.left;
+                        cBinRec_New.right = cBinRec_Location.right;
                         BinRec_Save(index, ref cBinRec_New);
-                        bDone = false;
+                        return;//nothing appended, so the record count stays
                     }
 
                 }//end while bDone

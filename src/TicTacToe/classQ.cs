@@ -98,8 +98,9 @@ namespace TicTacToe
             System.IO.File.Delete(strQ_DirAndFilename);
 
             // The fresh root record has head 0 and an empty list, and QRoot_Save then writes that
-            // head into a new file.
+            // head into a new file; the next enQ writes at record 0 again.
             classQ.classRootRec.instance = new classRootRec();
+            NextAvailableRec = 0;
             QRoot_Save();
         }
         

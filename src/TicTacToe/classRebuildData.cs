@@ -129,6 +129,7 @@ namespace TicTacToe
                 OverheadData_Save();
                 form_InterfaceRebuild.bolExhume = false;
                 formTicTacToe.instance.Dispose();
+                return;
             }
 
 

@@ -113,9 +113,9 @@ namespace TicTacToe
 
                 XmlNode NodeWinDrawCounts = NodeFileIndex.NextSibling;
 
-                OverheadData.intWinDrawCounts[(int)classEnumeratedTypes.enuEndGame.Draw] = Convert.ToInt16(NodeWinDrawCounts.Attributes[0].Value);
-                OverheadData.intWinDrawCounts[(int)classEnumeratedTypes.enuEndGame.ExWin] = Convert.ToInt16(NodeWinDrawCounts.Attributes[1].Value);
-                OverheadData.intWinDrawCounts[(int)classEnumeratedTypes.enuEndGame.OhWin] = Convert.ToInt16(NodeWinDrawCounts.Attributes[2].Value);
+                OverheadData.intWinDrawCounts[(int)classEnumeratedTypes.enuEndGame.Draw] = Convert.ToInt32(NodeWinDrawCounts.Attributes[0].Value);
+                OverheadData.intWinDrawCounts[(int)classEnumeratedTypes.enuEndGame.ExWin] = Convert.ToInt32(NodeWinDrawCounts.Attributes[1].Value);
+                OverheadData.intWinDrawCounts[(int)classEnumeratedTypes.enuEndGame.OhWin] = Convert.ToInt32(NodeWinDrawCounts.Attributes[2].Value);
 
                 OverheadData.intNumRecs_BinTree_Complete = classBinTree.instance.BinRec_NumRecords_Get();
 

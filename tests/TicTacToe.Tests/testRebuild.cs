@@ -55,7 +55,7 @@ namespace TicTacToe.Tests {
             testBoard.Pump(() => !classRebuildData.instance.tmr.Enabled);
             form_InterfaceRebuild.instance.Close();
             testBoard.Pump(() => frm.IsDisposed);
-            classRebuildData.instance.tmr.Stop();//the program has ended
+            Assert.False(classRebuildData.instance.tmr.Enabled);//the program has ended
             Assert.NotEqual(classEnumeratedTypes.enuBuildData_Stage.Complete,
                 new classXml_Overhead().Overhead_Data_Load().BuildData_Stage);
 
@@ -66,6 +66,28 @@ namespace TicTacToe.Tests {
             classRebuildData.btnPause.PerformClick();
             testBoard.Pump(() => !frm.bolRebuildingData);
             AssertTable();
+        }
+
+        [Fact]
+        public void Table_SearchedBeforeItsFile_KnownIDSavedAgain_QueueDeletedAndRefilled() {
+            testBoard.NewFolder();
+            new classDebug();
+            Assert.Null(new classBinTree().BinRec_Search(1));//no table file yet
+            testBoard.Built();
+            var cTree = classBinTree.instance;
+            var cAgain = new classBinTree.classBinRec_Record();
+            cAgain.Record = cTree.BinRec_Load(0).Record;
+            cTree.BinRec_Insert(ref cAgain);
+            Assert.Equal(10, cTree.BinRec_NextAvailableIndex);
+            for (int i = 0; i < 10; i++)
+                Assert.Equal(i, cTree.BinRec_Search(cTree.BinRec_Load(i).Record.ID)?.index);
+
+            var Q = classOverhead_Data.instance.Q;
+            Q.enQ(cTree.BinRec_Load(1));
+            Q.Delete();
+            Q.enQ(cTree.BinRec_Load(2));
+            Assert.Equal(2, Q.deQ().index);
+            Assert.True(Q.Empty());
         }
     }
 }
