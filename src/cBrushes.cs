@@ -385,6 +385,7 @@ public class cBrushes
         {
             color = color_;
             brush = brush_;
+            this.index = index;
             name = color.ToString().Substring(strCleaner.Length).ToLower();
             name = name.Substring(0, name.Length - 1); // lop off final ]
             pathname = name;
@@ -433,7 +434,7 @@ public class cBrushes
             Char nextChar = name[0];
             int bInd = nextChar - 97; // ctoi('a')=97
 
-            if (cNode.branches[bInd] != null)
+            if (bInd >= 0 && bInd < cNode.branches.Length && cNode.branches[bInd] != null)
                 return AlphaTree_Search(name.Substring(1), ref cNode.branches[bInd]);
             else
                 return null; // not found
@@ -448,6 +449,6 @@ public class cBrushes
     {
         String colorName = clr.ToString().ToLower().Substring(strCleaner.Length);
         colorName = colorName.Substring(0, colorName.Length - 1);  // remove last ]
-        return Search(colorName).brush;
+        return Search(colorName)?.brush;
     }
 }

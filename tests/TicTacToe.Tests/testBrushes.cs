@@ -10,6 +10,8 @@ namespace TicTacToe.Tests {
             Assert.Same(Brushes.MistyRose, cBrushes.Search("mistyrose").brush);
             Assert.Same(Brushes.Red, cBrushes.fromColor(Color.Red));
             Assert.Null(cBrushes.Search("Nocolour"));
+            Assert.Null(cBrushes.fromColor(Color.Empty));
+            Assert.Null(cBrushes.fromColor(Color.FromArgb(1, 2, 3)));
         }
     }
 }
