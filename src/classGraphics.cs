@@ -212,6 +212,8 @@ public class classGraphics
 			for (int intIndex = 0; intIndex < NumImagesPerQuadrant; intIndex++)
 			{
 				Bitmap bmpImage = readBitmap(br);
+				if (bmpImage == null)	//saved as no image, so it stays none in every quadrant
+					continue;
 				//adds rotated images
 				//default image
 				arrImages[intIndex] = new Bitmap(bmpImage);
@@ -227,6 +229,7 @@ public class classGraphics
 				//270 rotation
 				bmpImage.RotateFlip(RotateFlipType.Rotate90FlipNone);
 				arrImages[intIndex + NumImagesPerQuadrant] = new Bitmap(bmpImage);
+				bmpImage.Dispose();
 			}
 			lstImages = arrImages.ToList();
 			//closes file
@@ -326,6 +329,7 @@ public class classGraphics
 				bmpArr[intCount + intNumPerQuadrant] = new Bitmap(bmpRotateFwd3);
 
 				bmpRotateFwd3.RotateFlip(RotateFlipType.Rotate90FlipNone);
+				bmpRotateFwd3.Dispose();
 			}
 			var lst = new List<Bitmap>(bmpArr);
 			return lst;
@@ -460,7 +464,7 @@ public class classGraphics
 					}
 				}
 			}
-			Size szFinalSize = new Size(ptsBottomRightofImage.X - ptsLocationsOfDrawnPixels.X, ptsBottomRightofImage.Y - ptsLocationsOfDrawnPixels.Y);
+			Size szFinalSize = new Size(ptsBottomRightofImage.X - ptsLocationsOfDrawnPixels.X + 1, ptsBottomRightofImage.Y - ptsLocationsOfDrawnPixels.Y + 1);
 			Bitmap bmpFinalBitmap = new Bitmap(szFinalSize.Width, szFinalSize.Height);
 
 			//transparancy
@@ -473,6 +477,7 @@ public class classGraphics
 			{
 				g.DrawImage(bmpRotatedImage, rctDestinationGrab, rctSrcGrab, GraphicsUnit.Pixel);
 			}
+			bmpRotatedImage.Dispose();
 
 			//returns final image, drawn using only nessecary space on the bitmap
 			return bmpFinalBitmap;
