@@ -224,7 +224,10 @@ namespace TicTacToe {
             using (Graphics g = Graphics.FromImage(bmp2)) {
                 g.DrawImage(ghs.Image, recTarget, recSource, GraphicsUnit.Pixel);
             }
+            Image imgOld = lbl.Image;
             lbl.Image = bmp2;
+            imgOld?.Dispose();
+            bmp1.Dispose();
         }
 
         private bool needRebuildData() {
@@ -378,7 +381,7 @@ namespace TicTacToe {
                     char c = str[iLast];
                     string Str_Numbers = "0123456789";
                     if (Str_Numbers.Contains(c)) {
-                        while (Str_Numbers.Contains(c)) { iLast--; c = str[iLast]; }
+                        while (Str_Numbers.Contains(c) && --iLast >= 0) c = str[iLast];
                         str = str.Substring(0, iLast + 1);
                     }
 
@@ -568,10 +571,13 @@ namespace TicTacToe {
                     }
                     p = new Pen(Brushes.Red, (int)Math.Ceiling((float)iDiv / 30));
                     g.DrawLine(p, pt1, pt2);
+                    p.Dispose();
 
                 }
             }
+            Image imgOld = pic.Image;
             pic.Image = bmp;
+            imgOld?.Dispose();
             pic.Refresh();
         }
         private void mnuFile_Exit_Click(object sender, EventArgs e) {
