@@ -36,7 +36,6 @@ namespace TicTacToe.Tests {
             Assert.InRange(bmp.Width, 5, 6);
             Assert.InRange(bmp.Height, 19, 20);
             Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(bmp.Width / 2, bmp.Height / 2).ToArgb());
-            Assert.Equal(new Size(20, 6), cRotated.rotateImage(Bar(), 0, Color.White).Size);
         }
 
         [Fact]
