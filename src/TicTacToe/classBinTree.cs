@@ -51,7 +51,7 @@ namespace TicTacToe
                 try
                 {
                     file = new System.IO.FileStream(strBinTree_DirAndFilename, FileMode.Open);
-                    intTemp = (int)(Math.Floor((double)((file.Length)) / (double)(lngBinRec_RecordSize)));
+                    intTemp = (int)Math.Floor((double)file.Length / lngBinRec_RecordSize);
                 }
                 catch (Exception e)
                 {
@@ -105,7 +105,7 @@ namespace TicTacToe
                             bRec.Record.Ancestors[ind1, ind0] = (int)binFormator.Deserialize(file);
                         }
                     }
-                    for (int ind2 = (int)(classEnumeratedTypes.enuPlayer.Ex); ind2 <= (int)(classEnumeratedTypes.enuPlayer.Oh); ind2++)
+                    for (int ind2 = (int)classEnumeratedTypes.enuPlayer.Ex; ind2 <= (int)classEnumeratedTypes.enuPlayer.Oh; ind2++)
                     {
                         for (int ind1 = 0; ind1 < 3; ind1++)
                         {
@@ -132,22 +132,21 @@ namespace TicTacToe
         {
             int old_index = cBinRec.index;
             BinRec_Save(cBinRec.index, ref  cBinRec);
-            int new_index = cBinRec.index;
-            if (new_index != old_index)
+            if (cBinRec.index != old_index)
                 MessageBox.Show("binRec_Save() changes index of this record");
         }
 
         public void BinRec_Save(int index, ref classBinRec_Record cBinRec)
         {
-            int[,] intLocalSwap = cBinRec.Record.Ancestors;
-            int[,] intLocalSwap2 = cBinRec.Record.Descendants;
+            int[,] intAncestors_Before = cBinRec.Record.Ancestors;
+            int[,] intDescendants_Before = cBinRec.Record.Descendants;
             BinRec_Save(index, ref cBinRec, strBinTree_DirAndFilename);
-            int[,] intLocalSwap3 = cBinRec.Record.Ancestors;
-            int[,] intLocalSwap4 = cBinRec.Record.Descendants;
-            classMath3.eCompareArrays en = classMath3.instance.CompareArrays_Int_Rank2(intLocalSwap, intLocalSwap3);
+            int[,] intAncestors_After = cBinRec.Record.Ancestors;
+            int[,] intDescendants_After = cBinRec.Record.Descendants;
+            classMath3.eCompareArrays en = classMath3.instance.CompareArrays_Int_Rank2(intAncestors_Before, intAncestors_After);
             if (en != classMath3.eCompareArrays.identical)
                 MessageBox.Show("Ancestors " + en.ToString() + " cBinRec:"+ cBinRec.getStateString());
-            classMath3.eCompareArrays en2 = classMath3.instance.CompareArrays_Int_Rank2(intLocalSwap2, intLocalSwap4);
+            classMath3.eCompareArrays en2 = classMath3.instance.CompareArrays_Int_Rank2(intDescendants_Before, intDescendants_After);
             if (en2 != classMath3.eCompareArrays.identical)
                 MessageBox.Show("Descendants " + en2.ToString() + " cBinRec:" + cBinRec.getStateString());
 
@@ -218,7 +217,7 @@ namespace TicTacToe
                         binFormator.Serialize(file, cBinRec.Record.Ancestors[ind1, ind0]);
                     }
                 }
-                for (int ind2 = (int)(classEnumeratedTypes.enuPlayer.Ex); ind2 <= (int)classEnumeratedTypes.enuPlayer.Oh; ind2++)
+                for (int ind2 = (int)classEnumeratedTypes.enuPlayer.Ex; ind2 <= (int)classEnumeratedTypes.enuPlayer.Oh; ind2++)
                 {
                     for (int ind1 = 0; ind1 < 3; ind1++)
                     {
@@ -249,7 +248,7 @@ namespace TicTacToe
             int index = 0;//Start with root (loc[0])
             while (true)
             {
-                bRec = (BinRec_Load(index));
+                bRec = BinRec_Load(index);
                 if (bRec == null)//no data file yet
                     return null;
                 if (intID > bRec.Record.ID)
@@ -289,7 +288,7 @@ namespace TicTacToe
 
             classBinRec_Record cBinRec_Location;
             int index = 0;//Start with root (loc[0])
-            bool bDone = true;
+            bool bSearching = true;
 
             cBinRec_New.index = BinRec_NextAvailableIndex;
 
@@ -299,7 +298,7 @@ namespace TicTacToe
             }
             else
             {
-                while (bDone)
+                while (bSearching)
                 {
 
                     cBinRec_Location = BinRec_Load(index);
@@ -316,7 +315,7 @@ namespace TicTacToe
                             cBinRec_Location.right = cBinRec_New.index;
                             BinRec_Save(index, ref cBinRec_Location);
                             BinRec_Save(ref cBinRec_New);
-                            bDone = false;
+                            bSearching = false;
                         }
                     }
                     else if (cBinRec_New.Record.ID < cBinRec_Location.Record.ID)
@@ -332,7 +331,7 @@ namespace TicTacToe
 
                             BinRec_Save(index, ref cBinRec_Location);//parent gets the latest root update
                             BinRec_Save(ref cBinRec_New);//new binRec gets eats previous root
-                            bDone = false;
+                            bSearching = false;
                         }
                     }
                     else
@@ -345,7 +344,7 @@ namespace TicTacToe
                         return;//nothing appended, so the record count stays
                     }
 
-                }//end while bDone
+                }//end while bSearching
 
             }//end if (iNextAvailableIndex ==0
             BinRec_NextAvailableIndex++;
@@ -356,8 +355,7 @@ namespace TicTacToe
             //runtime variable
             string strTempFilename = Directory.GetCurrentDirectory()  + Path.DirectorySeparatorChar + "tempfilename.flx";
             classBinRec_Record cBinRec = new classBinRec_Record();
-            long length = BinRec_Save(0, ref cBinRec, strTempFilename);
-            return length;
+            return BinRec_Save(0, ref cBinRec, strTempFilename);
         }//BinRec_Size_Get
 
         public class classBinRec_Record
