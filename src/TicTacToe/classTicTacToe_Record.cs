@@ -49,7 +49,7 @@ namespace TicTacToe
             // Each row starts as three '_' characters, the empty mark that GameOver counts when
             // testing for a draw.
             for (int j = 0; j < 3; j++)
-                State[j] = '_'.ToString() + '_'.ToString() + '_'.ToString();
+                State[j] = "___";
         }
         public classTicTacToe_Record(string[] state)
         {
@@ -123,10 +123,10 @@ namespace TicTacToe
                 {
                     int intCharID = 0;
 
-                    if (State[dim1][dim2] == 'X') intCharID = (int)1;
-                    if (State[dim1][dim2] == 'O') intCharID = (int)2;
+                    if (State[dim1][dim2] == 'X') intCharID = 1;
+                    if (State[dim1][dim2] == 'O') intCharID = 2;
 
-                    intID = intID + intCharID * (int)Math.Pow(3.0, (double)dim2Counter++);
+                    intID = intID + intCharID * (int)Math.Pow(3.0, dim2Counter++);
                 }
             }
             return intID;

@@ -21,9 +21,7 @@ namespace TicTacToe
         }
         public classEnumeratedTypes.enuTypeWin getTypeFromString(string strTypeWin)
         {
-            classTypeEndGame cTypeEndGame = new classTypeEndGame();
-
-            for (int j = 0; j < 9; j++)
+            for (int j = 0; j < (int)classEnumeratedTypes.enuTypeWin._numTypeWin; j++)
             {
                 // Compares case-sensitively with the names of enuTypeWin values 0 to 8; a string
                 // matching none of them returns _numTypeWin.
