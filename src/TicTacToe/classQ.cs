@@ -82,13 +82,13 @@ namespace TicTacToe
             instance = this;
             // The object is discarded, but its constructor sets classRootRec.instance.
             // QRoot_Size_Get dereferences that without a null check, so this line must come before
-            // setnullmRecordsVariables.
-            classQ.classRootRec r = new classRootRec();   //transient
+            // setNumRecordsVariables.
+            new classRootRec();
 
             strQ_DirAndFilename = System.IO.Directory.GetCurrentDirectory() + System.IO.Path.DirectorySeparatorChar + strQ_Filename;
 
             //For binary files seek to position in bytes, not records...
-            setnullmRecordsVariables();
+            setNumRecordsVariables();
         }
 #region Functions
         public int Count { get { return classRootRec.instance.lstQ.Count; } }
@@ -165,7 +165,7 @@ namespace TicTacToe
         /// Order matters here, because numQRec_Get subtracts the root size and divides by the
         /// record size, so both must be set first.
         /// </summary>
-        public void setnullmRecordsVariables() { lngRec_RecordSize = QRec_Size_Get(); lngRootRec_Size = QRoot_Size_Get(); NextAvailableRec = numQRec_Get(); }
+        public void setNumRecordsVariables() { lngRec_RecordSize = QRec_Size_Get(); lngRootRec_Size = QRoot_Size_Get(); NextAvailableRec = numQRec_Get(); }
         #endregion Functions
 
         #region QRec IO
@@ -187,7 +187,7 @@ namespace TicTacToe
                     strm = new System.IO.FileStream(strQ_DirAndFilename, System.IO.FileMode.Open);
                     // Counts whole records after the root, and the floor drops a partly written
                     // one, so a 14-byte file gives (14 − 4) / 4 = 2.
-                    n = (int)Math.Floor((double)(strm.Length - lngRootRec_Size) / (double)lngRec_RecordSize);
+                    n = (int)Math.Floor((double)(strm.Length - lngRootRec_Size) / lngRec_RecordSize);
 
                 }
                 catch (Exception except) { classDebug.instance.Print_Exception(except); }
@@ -257,7 +257,6 @@ namespace TicTacToe
             {
                 strm = new System.IO.FileStream(strTempFilename, System.IO.FileMode.Create);
 
-                classQ_Record r = new classQ_Record();
                 System.IO.BinaryWriter serial = new System.IO.BinaryWriter(strm);
 
                 strm.Position = 0;  //this is the item we care about
@@ -282,7 +281,7 @@ namespace TicTacToe
 
         /// <summary>
         /// Restores head from the file's first int. NextAvailableRec must already hold the record
-        /// count, as setnullmRecordsVariables sets it.
+        /// count, as setNumRecordsVariables sets it.
         /// </summary>
         public void QRoot_Load()
         {
@@ -355,7 +354,6 @@ namespace TicTacToe
             {
                 strm = new System.IO.FileStream(strTempFilename, System.IO.FileMode.Create);
 
-                classQ_Record r = new classQ_Record();
                 System.IO.BinaryWriter serial = new System.IO.BinaryWriter(strm);
 
                 strm.Position = 0;

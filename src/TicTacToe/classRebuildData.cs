@@ -88,7 +88,7 @@ namespace TicTacToe
                 classBinTree.instance.BinTree_Delete();
                 // delete the existing Q in case they exist from a different X,O start condition
                 classQ.instance.Delete();
-                classQ.instance.setnullmRecordsVariables();
+                classQ.instance.setNumRecordsVariables();
 
                 // new build -> delete any existing files and set up for the work
                 classBinTree.instance.setNumRecordsVariables();
@@ -249,11 +249,11 @@ namespace TicTacToe
                 classTicTacToe_Record Rec_Current = bRec.Record;//data to save later
                 cBinRec_Current = bRec;
 
-                int intXCount = 0;//for future endgame count decrement
+                int intNumEmptyCells = 0;//for future endgame count decrement
                 for (int i = 0; i < 3; i++)
                     for (int j = 0; j < 3; j++)
                         if (bRec.Record.State[i][j] == '_')
-                            intXCount++;
+                            intNumEmptyCells++;
 
                 //loop through states found records indicating branches and create new state-space records
                 //add records that didn't exist before for later searches and checks for end-game
@@ -297,7 +297,7 @@ namespace TicTacToe
                                 //when it is an endgame, the count used for eliminating must be incremented
                                 //to prevent continued preocessing of states connected to this state
                                 if ( bRec_New.index > 0 )
-                                    classEndGameFileManager.instance.Append(bRec_New.index, intXCount-1);
+                                    classEndGameFileManager.instance.Append(bRec_New.index, intNumEmptyCells-1);
                             }
                             
                         }//end if (State[row][col]=='_') ...
@@ -311,7 +311,7 @@ namespace TicTacToe
             {
                 classOverhead_Data.instance.intTraceEndGames_Index = 0;
                 classOverhead_Data.instance.BuildData_Stage = classEnumeratedTypes.enuBuildData_Stage.TraceEndGames;
-                for (int i = 0; i < 9; i++)
+                for (int i = 0; i < classOverhead_Data.instance.intTraceEndGames_NumRecords.Length; i++)
                     classOverhead_Data.instance.intTraceEndGames_NumRecords[i] = classEndGameFileManager.instance.NumRecords_Get(i);
 
                 classOverhead_Data.instance.intNumRecs_BinTree_Complete = classBinTree.instance.BinRec_NumRecords_Get();
@@ -367,10 +367,9 @@ namespace TicTacToe
                                 lstOrderedMoveScores[(int)bRec.Record.ePlayer].Add(new classPointListElement(new Point(col, row), bRec.Record.Moves[(int)bRec.Record.ePlayer, col, row]));
                                 lstOrderedMoveScores[(int)ePlayerCurrent].Add(new classPointListElement(new Point(col, row), bRec.Record.Moves[(int)ePlayerCurrent, col, row]));
                             }
-                    iOrdered = null;
-                    iOrdered = lstOrderedMoveScores[(int)(bRec.Record.ePlayer)].OrderByDescending(descendants => descendants.value);
+                    iOrdered = lstOrderedMoveScores[(int)bRec.Record.ePlayer].OrderByDescending(descendants => descendants.value);
                     lstOrderedMoveScores[(int)bRec.Record.ePlayer] = iOrdered.ToList();
-                    iOrdered = lstOrderedMoveScores[(int)(ePlayerCurrent)].OrderBy(descendants => descendants.value);
+                    iOrdered = lstOrderedMoveScores[(int)ePlayerCurrent].OrderBy(descendants => descendants.value);
                     lstOrderedMoveScores[(int)ePlayerCurrent] = iOrdered.ToList();
                 }
                 else
@@ -459,9 +458,7 @@ namespace TicTacToe
             else
             {
                 //Copy Computed Moves to the new record ordered with max/players first
-                classEnumeratedTypes.enuPlayer ePlayerCurrent = cCurrentRecord.Record.ePlayer;//cur record has player
-                classEnumeratedTypes.enuPlayer ePlayerAncestors = bRecNew.Record.ePlayer;
-                bRecNew.Record.Moves[(int)cCurrentRecord.Record.ePlayer, intX, intY] = lstOrderedMoveScores[(int)(cCurrentRecord.Record.ePlayer)][0].value;
+                bRecNew.Record.Moves[(int)cCurrentRecord.Record.ePlayer, intX, intY] = lstOrderedMoveScores[(int)cCurrentRecord.Record.ePlayer][0].value;
                 classEnumeratedTypes.enuPlayer enuPlayerNext = classTicTacToe_Record.NextPlayer(cCurrentRecord.Record.ePlayer);
                 bRecNew.Record.Moves[(int)enuPlayerNext, intX, intY] = lstOrderedMoveScores[(int)enuPlayerNext][0].value;
 
