@@ -69,7 +69,7 @@ namespace TicTacToe
                 try
                 {
                     strm = new System.IO.FileStream(strTraceFiles_DirAndFilename[intFilenum], System.IO.FileMode.Open);
-                    n = (int)Math.Floor((double)strm.Length / (double)lngRecordSize);
+                    n = (int)Math.Floor((double)strm.Length / lngRecordSize);
 
                 }
                 catch (Exception except) { classDebug.instance.Print_Exception(except); }
@@ -116,7 +116,6 @@ namespace TicTacToe
         /// </summary>
         public void Append(int intBinRecIndex, int intFilenum)  //appends new record at foot of file.
         {
-            long Position = 0;
             System.IO.FileStream strm = null;
             try
             {
@@ -130,7 +129,6 @@ namespace TicTacToe
                 strm.Position = strm.Length;
                 serial.Write(intBinRecIndex);
                 serial.Flush();
-                Position = strm.Position;
 
             }
             catch (Exception except) { classDebug.instance.Print_Exception(except); }
@@ -161,8 +159,7 @@ namespace TicTacToe
 
 
                 strm.Position = 0; //Reset position to start of record;
-                int Testint = 3;
-                serial.Write(Testint);
+                serial.Write(3);
                 serial.Flush();
                 recordsize = strm.Position;   //Where we ended up
             }

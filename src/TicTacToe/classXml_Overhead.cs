@@ -24,8 +24,8 @@ namespace TicTacToe
         public const string conExmlAttribute_TraceEndGames_Index = "TraceEndGame_Index";
         public const string conExmlAttribute_TraceEndGames_FileIndex = "TraceEndGame_FileIndex";
         public const string conExmlAttribute_WinDrawCounts_Draw = "WDC_Draw";
-        public const string conExmlAttribute_WinExWinCounts_ExWin = "WDC_ExWin";
-        public const string conExmlAttribute_WinOhWinCounts_OhWin = "WDC_OhWin";
+        public const string conExmlAttribute_WinDrawCounts_ExWin = "WDC_ExWin";
+        public const string conExmlAttribute_WinDrawCounts_OhWin = "WDC_OhWin";
 
         const string strOverheadData_Filename = "TicTacToe_BuildData_Overhead.xml";
         public static string strOverheadData_DirAndFilename;
@@ -72,8 +72,8 @@ namespace TicTacToe
             // intWinDrawCounts[3]
             XmlElement nodeWinDrawCounts = xmlDoc.CreateElement(conExmlField_WinDrawCounts);
             nodeWinDrawCounts.SetAttribute(conExmlAttribute_WinDrawCounts_Draw, classOverhead_Data.instance.intWinDrawCounts[(int)classEnumeratedTypes.enuEndGame.Draw].ToString());
-            nodeWinDrawCounts.SetAttribute(conExmlAttribute_WinExWinCounts_ExWin, classOverhead_Data.instance.intWinDrawCounts[(int)classEnumeratedTypes.enuEndGame.ExWin].ToString());
-            nodeWinDrawCounts.SetAttribute(conExmlAttribute_WinOhWinCounts_OhWin, classOverhead_Data.instance.intWinDrawCounts[(int)classEnumeratedTypes.enuEndGame.OhWin].ToString());
+            nodeWinDrawCounts.SetAttribute(conExmlAttribute_WinDrawCounts_ExWin, classOverhead_Data.instance.intWinDrawCounts[(int)classEnumeratedTypes.enuEndGame.ExWin].ToString());
+            nodeWinDrawCounts.SetAttribute(conExmlAttribute_WinDrawCounts_OhWin, classOverhead_Data.instance.intWinDrawCounts[(int)classEnumeratedTypes.enuEndGame.OhWin].ToString());
             root.AppendChild(nodeWinDrawCounts);
 
             // Save
@@ -97,17 +97,17 @@ namespace TicTacToe
 
                 xmlDoc.Load(strOverheadData_DirAndFilename);
 
-                XmlElement bob = xmlDoc.DocumentElement;
+                XmlElement root = xmlDoc.DocumentElement;
 
-                XmlNode nodeChild = bob.FirstChild;
+                XmlNode nodeChild = root.FirstChild;
 
-                OverheadData.BuildData_Stage = (classEnumeratedTypes.enuBuildData_Stage)Convert.ToInt16(nodeChild.Attributes[1].Value.ToString());
+                OverheadData.BuildData_Stage = (classEnumeratedTypes.enuBuildData_Stage)Convert.ToInt16(nodeChild.Attributes[1].Value);
 
-                XmlNode NodeBody = nodeChild.NextSibling;
+                XmlNode NodeIndex = nodeChild.NextSibling;
 
-                OverheadData.intTraceEndGames_Index = Convert.ToInt32(NodeBody.Attributes[0].Value);
+                OverheadData.intTraceEndGames_Index = Convert.ToInt32(NodeIndex.Attributes[0].Value);
 
-                XmlNode NodeFileIndex = NodeBody.NextSibling;
+                XmlNode NodeFileIndex = NodeIndex.NextSibling;
 
                 OverheadData.intTraceEndGames_FileIndex = Convert.ToInt32(NodeFileIndex.Attributes[0].Value);
 
