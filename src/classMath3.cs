@@ -109,10 +109,10 @@ public class classMath3
 			return rnd.Next(min, max + 1);
 		}
 
-		//min to max inclusive, landing near min more often the higher value (0 - 100) is; d1 sets how steeply
-		public int getGraduatedInt(int min, int max, int value, int d1)
+		//min to max inclusive, landing near min more often the higher value (0 - 100) is; intSteepness sets how steeply
+		public int getGraduatedInt(int min, int max, int value, int intSteepness)
 		{
-			double dblSkew = Math.Pow(rnd.NextDouble(), 1 + d1 * value / 100.0);
+			double dblSkew = Math.Pow(rnd.NextDouble(), 1 + intSteepness * value / 100.0);
 			return min + (int)(dblSkew * (max - min + 1));
 		}
 	}

@@ -155,19 +155,16 @@ namespace TicTacToe {
         }
         public void PlaceObjects() {
 
-            int ewidth = this.Width / 4;
-            int eHeight = (int)(ewidth * .4);
-            Size szSlider = new Size(ewidth, eHeight);
+            int intSliderWidth = this.Width / 4;
+            int intSliderHeight = (int)(intSliderWidth * .4);
+            Size szSlider = new Size(intSliderWidth, intSliderHeight);
             ghs_IQ[1].Size = szSlider;
             ghs_IQ[2].Size = szSlider;
             ghs_IQ[1].Location = new Point(0, szForm.Height);
             ghs_IQ[2].Location = new Point(this.Width - ghs_IQ[2].Width - szForm.Width, ghs_IQ[1].Top);
 
-            classCK_Objects.classGraphical_HSlider ghs1 = ghs_IQ[1];
-            classCK_Objects.classGraphical_HSlider ghs2 = ghs_IQ[2];
-
-            Font ff = lblComputerController[1].Font = lblComputerController[2].Font = new Font("Courier", (int)(eHeight * .25));
-            ghs2.font = ghs1.font = ff;
+            Font fntSlider = lblComputerController[1].Font = lblComputerController[2].Font = new Font("Courier", (int)(intSliderHeight * .25));
+            ghs_IQ[2].font = ghs_IQ[1].font = fntSlider;
             ghs_IQ[1].ptDraw_Value = new Point(ghs_IQ[1].ptDraw_Text.X + ghs_IQ[1].sizeText.Width, ghs_IQ[1].ptDraw_Text.Y);
             ghs_IQ[2].ptDraw_Value = new Point(ghs_IQ[2].ptDraw_Text.X + ghs_IQ[2].sizeText.Width, ghs_IQ[2].ptDraw_Text.Y);
 
@@ -215,19 +212,17 @@ namespace TicTacToe {
             var ghs = lbl.Parent as classCK_Objects.classGraphical_HSlider;
             lbl.Location = new Point(ghs.Width - lbl.Width, ghs.Height - lbl.Height);
 
-            Rectangle recSource = new Rectangle(new Point(lbl.Location.X, lbl.Location.Y), lbl.Size);
+            Rectangle recSource = new Rectangle(lbl.Location, lbl.Size);
             Rectangle recTarget = new Rectangle(new Point(0, 0), lbl.Size);
-            Bitmap bmp1 = new Bitmap(recTarget.Width, recTarget.Height);
-            Bitmap bmp2 = new Bitmap(recTarget.Width, recTarget.Height);
+            Bitmap bmpLabel = new Bitmap(recTarget.Width, recTarget.Height);
 
             //Draw current background behind the label
-            using (Graphics g = Graphics.FromImage(bmp2)) {
+            using (Graphics g = Graphics.FromImage(bmpLabel)) {
                 g.DrawImage(ghs.Image, recTarget, recSource, GraphicsUnit.Pixel);
             }
             Image imgOld = lbl.Image;
-            lbl.Image = bmp2;
+            lbl.Image = bmpLabel;
             imgOld?.Dispose();
-            bmp1.Dispose();
         }
 
         private bool needRebuildData() {
@@ -264,7 +259,6 @@ namespace TicTacToe {
         }
 
         private void Ghs_MouseClick(object sender, MouseEventArgs e) {
-            var ghs = sender as classCK_Objects.classGraphical_HSlider;
         }
 
         #endregion
@@ -377,7 +371,7 @@ namespace TicTacToe {
                     string strAll = "";
                     string extension = str.Substring(str.Length - 4);
                     str = str.Substring(0, str.Length - extension.Length);
-                    int iLast = (str.Length) - 1;
+                    int iLast = str.Length - 1;
                     char c = str[iLast];
                     string Str_Numbers = "0123456789";
                     if (Str_Numbers.Contains(c)) {
@@ -434,7 +428,7 @@ namespace TicTacToe {
         }
         #endregion
 
-        //// <Memu Methods">
+        // Menu Methods
         private void NewGame() {
             cGame = classBinTree.instance.BinRec_Load(0).Record;
             DrawGame(ref picMain, ref cGame);
@@ -451,27 +445,25 @@ namespace TicTacToe {
         }
         private void PlayAI() {
             if (cGame == null) cGame = classBinTree.instance.BinRec_Load(0).Record;
-            List<classPointListElement> ptOrdered1 = new List<classPointListElement>();
-            classEnumeratedTypes.enuPlayer eOpponent = classTicTacToe_Record.NextPlayer(cGame.ePlayer);
+            List<classPointListElement> lstOrderedMoves = new List<classPointListElement>();
             //We need an ordered list of the possibilies
             for (int i = 0; i < 3; i++)
                 for (int j = 0; j < 3; j++)
                     if (cGame.Descendants[j, i] > 0)
-                        ptOrdered1.Add(new classPointListElement(new Point(j, i), cGame.Moves[(int)cGame.ePlayer, j, i]));
+                        lstOrderedMoves.Add(new classPointListElement(new Point(j, i), cGame.Moves[(int)cGame.ePlayer, j, i]));
 
-            var tmpOrdePtList = from move in ptOrdered1 orderby move.value descending select move;
-            ptOrdered1 = tmpOrdePtList.ToList<classPointListElement>();
-            int ptIndex = 0;
+            lstOrderedMoves = (from move in lstOrderedMoves orderby move.value descending select move).ToList();
+            int intMoveIndex = 0;
             if (ghs_IQ[(int)cGame.ePlayer].Value > 90) {
-                List<classPointListElement> ptTmpList = new List<classPointListElement>();
-                for (int i = 0; i < ptOrdered1.Count; i++)
-                    if (ptOrdered1[i].value == ptOrdered1[0].value) ptTmpList.Add(ptOrdered1[i]);
-                ptIndex = cRnd.getInt(0, ptTmpList.Count - 1);
-                cGame = classBinTree.instance.BinRec_Load(cGame.Descendants[ptTmpList[ptIndex].pt.X, ptTmpList[ptIndex].pt.Y]).Record;
+                List<classPointListElement> lstBestMoves = new List<classPointListElement>();
+                for (int i = 0; i < lstOrderedMoves.Count; i++)
+                    if (lstOrderedMoves[i].value == lstOrderedMoves[0].value) lstBestMoves.Add(lstOrderedMoves[i]);
+                intMoveIndex = cRnd.getInt(0, lstBestMoves.Count - 1);
+                cGame = classBinTree.instance.BinRec_Load(cGame.Descendants[lstBestMoves[intMoveIndex].pt.X, lstBestMoves[intMoveIndex].pt.Y]).Record;
             } else {
-                int d1 = 6;
-                ptIndex = cRnd.getGraduatedInt(0, ptOrdered1.Count - 1, ghs_IQ[(int)cGame.ePlayer].Value, d1);
-                cGame = classBinTree.instance.BinRec_Load(cGame.Descendants[ptOrdered1[ptIndex].pt.X, ptOrdered1[ptIndex].pt.Y]).Record;
+                int intSteepness = 6;
+                intMoveIndex = cRnd.getGraduatedInt(0, lstOrderedMoves.Count - 1, ghs_IQ[(int)cGame.ePlayer].Value, intSteepness);
+                cGame = classBinTree.instance.BinRec_Load(cGame.Descendants[lstOrderedMoves[intMoveIndex].pt.X, lstOrderedMoves[intMoveIndex].pt.Y]).Record;
             }
         }
         private void tmrAI_Delay_Tick(object sender, EventArgs e) {
