@@ -315,24 +315,23 @@ public class classGraphics
 			//rotates the image forward for eaxh turn
 			for (int intCount = 0; intCount < intNumPerQuadrant; intCount++)//_only needs to create the intNumberPerQuadrant of unique bitmaps
 			{
-				Bitmap bmpRotateFwd3 = rotateImage(bmpIn, intCount * dblRadianIncrement, clrTransparent);
+				Bitmap bmpRotateFwd = rotateImage(bmpIn, intCount * dblRadianIncrement, clrTransparent);
 
-				bmpArr[intCount] = new Bitmap(bmpRotateFwd3);
-				bmpRotateFwd3.RotateFlip(RotateFlipType.Rotate90FlipNone);
+				bmpArr[intCount] = new Bitmap(bmpRotateFwd);
+				bmpRotateFwd.RotateFlip(RotateFlipType.Rotate90FlipNone);
 
-				bmpArr[intCount + 3 * intNumPerQuadrant] = new Bitmap(bmpRotateFwd3);
+				bmpArr[intCount + 3 * intNumPerQuadrant] = new Bitmap(bmpRotateFwd);
 
-				bmpRotateFwd3.RotateFlip(RotateFlipType.Rotate90FlipNone);
-				bmpArr[intCount + 2 * intNumPerQuadrant] = new Bitmap(bmpRotateFwd3);
+				bmpRotateFwd.RotateFlip(RotateFlipType.Rotate90FlipNone);
+				bmpArr[intCount + 2 * intNumPerQuadrant] = new Bitmap(bmpRotateFwd);
 
-				bmpRotateFwd3.RotateFlip(RotateFlipType.Rotate90FlipNone);
-				bmpArr[intCount + intNumPerQuadrant] = new Bitmap(bmpRotateFwd3);
+				bmpRotateFwd.RotateFlip(RotateFlipType.Rotate90FlipNone);
+				bmpArr[intCount + intNumPerQuadrant] = new Bitmap(bmpRotateFwd);
 
-				bmpRotateFwd3.RotateFlip(RotateFlipType.Rotate90FlipNone);
-				bmpRotateFwd3.Dispose();
+				bmpRotateFwd.RotateFlip(RotateFlipType.Rotate90FlipNone);
+				bmpRotateFwd.Dispose();
 			}
-			var lst = new List<Bitmap>(bmpArr);
-			return lst;
+			return new List<Bitmap>(bmpArr);
 		}
 
 		//the math points are postive going downwards. 
